@@ -1,6 +1,10 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+//okna WinForms pod Mono nesnesou soubezne testy
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Statika.Tests
 {
@@ -44,25 +48,37 @@ namespace Statika.Tests
             Pole<ToolStripTextBox>(policko).Text = text;
         }
 
-        static MouseEventArgs Mys(int x, int y)
+        //bod roviny v mm -> mys na panelu 2D (stred panelu je pocatek)
+        internal MouseEventArgs Mys(float u, float v)
         {
-            return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            Panel panel = Pole<Panel>("panelSt2D");
+            float m = panel.Width / Graf.Size.x;
+            return new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(panel.Width / 2f + u * m), (int)Math.Round(panel.Height / 2f - v * m), 0);
         }
 
-        //stisk a uvolneni mysi v bode panelu 2D
-        internal void Klik(int x, int y)
+        //stisk a uvolneni mysi v bode roviny
+        internal void Klik(float u, float v)
         {
-            Volej("panelSt2D_MouseDown", Mys(x, y));
-            Volej("panelSt2D_MouseUp", Mys(x, y));
+            Volej("panelSt2D_MouseDown", Mys(u, v));
+            Volej("panelSt2D_MouseUp", Mys(u, v));
         }
 
         //stisk, tazeni a uvolneni mysi
-        internal void Tah(int x1, int y1, int x2, int y2)
+        internal void Tah(float u1, float v1, float u2, float v2)
         {
-            Volej("panelSt2D_MouseDown", Mys(x1, y1));
-            Volej("panelSt2D_MouseMove", Mys((x1 + x2) / 2, (y1 + y2) / 2));
-            Volej("panelSt2D_MouseMove", Mys(x2, y2));
-            Volej("panelSt2D_MouseUp", Mys(x2, y2));
+            Volej("panelSt2D_MouseDown", Mys(u1, v1));
+            Volej("panelSt2D_MouseMove", Mys((u1 + u2) / 2, (v1 + v2) / 2));
+            Volej("panelSt2D_MouseMove", Mys(u2, v2));
+            Volej("panelSt2D_MouseUp", Mys(u2, v2));
+        }
+
+        //retez usecek nastrojem Usecky: body po dvojicich x, y
+        internal void Retez(params float[] body)
+        {
+            Tlacitko("tSB2Usecka_Click");
+            for (int i = 0; i < body.Length; i += 2)
+                Klik(body[i], body[i + 1]);
+            Tlacitko("tSB1Bod_Click");
         }
 
         public void Dispose()
