@@ -405,6 +405,7 @@ namespace Statika
             // 
             this.TP1.Name = "TP1";
             this.TP1.Size = new System.Drawing.Size(50, 31);
+            this.TP1.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP1.Text = "10";
             this.TP1.TextChanged += new System.EventHandler(this.TP1_TextChanged);
             // 
@@ -446,6 +447,7 @@ namespace Statika
             // 
             this.TP2.Name = "TP2";
             this.TP2.Size = new System.Drawing.Size(50, 31);
+            this.TP2.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP2.Text = "10";
             this.TP2.Visible = false;
             this.TP2.TextChanged += new System.EventHandler(this.TP2_TextChanged);
@@ -462,6 +464,7 @@ namespace Statika
             // 
             this.TP3.Name = "TP3";
             this.TP3.Size = new System.Drawing.Size(50, 31);
+            this.TP3.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP3.Text = "10";
             this.TP3.TextChanged += new System.EventHandler(this.TP3_TextChanged);
             // 
@@ -476,6 +479,7 @@ namespace Statika
             // 
             this.TP4.Name = "TP4";
             this.TP4.Size = new System.Drawing.Size(50, 31);
+            this.TP4.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP4.Text = "10";
             this.TP4.Visible = false;
             this.TP4.TextChanged += new System.EventHandler(this.TP4_TextChanged);
@@ -581,6 +585,7 @@ namespace Statika
             // 
             this.TSily.Name = "TSily";
             this.TSily.Size = new System.Drawing.Size(50, 31);
+            this.TSily.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TSily.Text = "100";
             this.TSily.TextChanged += new System.EventHandler(this.TSily_TextChanged);
             // 

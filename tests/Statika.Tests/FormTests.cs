@@ -217,5 +217,92 @@ namespace Statika.Tests
                 Assert.True(o.Form.IsDisposed);
             }
         }
+
+        [Fact]
+        public void Graf3DKresliTelaUsecekZProfilu()
+        {
+            using (Okno o = new Okno())
+            {
+                o.Retez(-400, 0, 0, 0, 0, 100, 300, 100);
+                o.Klik(-200, 0);
+                o.Polozka("toolStripSplitButton1_DropDownItemClicked", "tSMITvarKruh");
+                o.Pis("TP1", "20");
+                o.Klik(0, 50);
+                o.Polozka("toolStripSplitButton1_DropDownItemClicked", "tSMITvarObdelnik");
+                o.Pis("TP1", "30");
+                o.Pis("TP2", "50");
+                o.Polozka("tSDDBRovnost_DropDownItemClicked", "tSMINekonstantni");
+                o.Pis("TP3", "15");
+                o.Pis("TP4", "25");
+
+                o.Tlacitko("buttonGraf3D_Click");
+                Graf3D graf = o.Pole<Graf3D>("graf3D");
+                Assert.Equal(24, graf.Prurez(0, 1).Length);
+                Assert.Equal(4, graf.Prurez(1, 1).Length);
+                Assert.Null(graf.Prurez(2, 0));
+                o.Volej("panelSt3D_Paint", new PaintEventArgs(o.Form.CreateGraphics(), o.Form.ClientRectangle));
+            }
+        }
+
+        //nosnik (-500, 0) - (500, 0), Kruh r = 10, sila F = 100 N kolmo uprostred
+        static void Nosnik(Okno o, params string[] vazby)
+        {
+            o.Retez(-500, 0, 500, 0);
+            o.Polozka("toolStripSplitButton1_DropDownItemClicked", "tSMITvarKruh");
+            o.Pis("TP1", "10");
+            for (int i = 0; i < vazby.Length; i++)
+            {
+                o.Polozka("tSSBVazby_DropDownItemClicked", vazby[i]);
+                o.Klik(i == 0 ? -500 : 500, 0);
+            }
+            o.Polozka("tSDDBSily_DropDownItemClicked", "tSMIF");
+            o.Klik(0, 0);
+        }
+
+        //sloupec X vypsane soustavy A | X | b
+        static float[] X(Okno o, int n)
+        {
+            string[] radky = o.Pole<RichTextBox>("rTBRozbor").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(n, radky.Length);
+            return Array.ConvertAll(radky, r => float.Parse(r.Split('|')[n + 2].Split(';')[0]));
+        }
+
+        [Fact]
+        public void Rozbor2DReakceAPrubehy()
+        {
+            using (Okno o = new Okno())
+            {
+                Nosnik(o, "tSMIRotacni", "tSMIPodpora");
+                o.Tlacitko("buttonRozbor_Click");
+                Assert.Equal(new float[] { 0, 50, 50 }, X(o, 3));
+                Rozbor r = o.Pole<Rozbor>("rozbor");
+                Assert.Equal(6, r.prubehy.Length);
+                Assert.Equal(25, System.Linq.Enumerable.Max(r.prubehy[2]), 2);
+                Assert.Equal(31.83, System.Linq.Enumerable.Max(r.prubehy[5]), 2);
+
+                //treti vazba: staticky neurcite, text prazdny a Paint nekresli nic
+                o.Polozka("tSSBVazby_DropDownItemClicked", "tSMIPodpora");
+                o.Klik(200, 0);
+                o.Tlacitko("buttonRozbor_Click");
+                Assert.Equal("", o.Pole<RichTextBox>("rTBRozbor").Text);
+                o.Volej("panelStRozbor_Paint", new PaintEventArgs(o.Form.CreateGraphics(), o.Form.ClientRectangle));
+            }
+        }
+
+        [Fact]
+        public void Rozbor3DSKroucenim()
+        {
+            using (Okno o = new Okno())
+            {
+                o.Tlacitko("newToolStripMenuItem_Click");
+                Nosnik(o, "tSMIRotacni", "tSMIPosuvna");
+                o.Polozka("tSDDBSily_DropDownItemClicked", "tSMIMk");
+                o.Pis("TSily", "20");
+                o.Klik(0, 0);
+                o.Tlacitko("buttonRozbor_Click");
+                Assert.Equal(new float[] { 0, 50, 0, 50, 0, -20 }, X(o, 6));
+                Assert.Equal(12, o.Pole<Rozbor>("rozbor").prubehy.Length);
+            }
+        }
     }
 }
