@@ -67,6 +67,17 @@ namespace ClassLibraryStatika
             n = b.Cross(t);
         }
 
+        //smer usecky otoceny o +90 stupnu v rovine (3 = XY, 2 = XZ, 1 = YZ); usecka kolma k rovine: druha osa roviny
+        internal Vec3D Kolmice(int usecka, int rovina)
+        {
+            int osaU = rovina == 1 ? 1 : 0, osaV = rovina == 3 ? 1 : 2;
+            Vec3D w = new Vec3D(0, 0, 0), ev = new Vec3D(0, 0, 0);
+            w[3 - osaU - osaV] = rovina == 2 ? -1 : 1;
+            ev[osaV] = 1;
+            Vec3D n = w.Cross(uzly[usecka + 1] - uzly[usecka]).Unit();
+            return n.Norm() > 0 ? n : ev;
+        }
+
         //odebere uzel; spojene usecky se slouci, vazby a sily na odebrane usecce zmizi
         internal void OdeberUzel(int k)
         {

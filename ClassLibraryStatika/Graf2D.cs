@@ -157,16 +157,6 @@ namespace ClassLibraryStatika
             }
         }
 
-        //smer usecky otoceny o +90 stupnu v aktualni rovine
-        Vec3D Kolmice(int usecka)
-        {
-            Vec3D w = new Vec3D(0, 0, 0), ev = new Vec3D(0, 0, 0);
-            w[3 - OsaU - OsaV] = rovina == 2 ? -1 : 1;
-            ev[OsaV] = 1;
-            Vec3D n = w.Cross(curve.uzly[usecka + 1] - curve.uzly[usecka]).Unit();
-            return n.Norm() > 0 ? n : ev;
-        }
-
         static float Vzdalenost(PointF a, PointF b)
         {
             return (float)Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
@@ -365,7 +355,7 @@ namespace ClassLibraryStatika
                     int usecka;
                     float poloha;
                     if (NejblizsiMisto(p, out usecka, out poloha))
-                        curve.vazby.Add(new Vazba(stavVazby, usecka, poloha, Kolmice(usecka)));
+                        curve.vazby.Add(new Vazba(stavVazby, usecka, poloha, curve.Kolmice(usecka, rovina)));
                     break;
                 case Stav.Sily:
                     Oznac(p, Vyber.sila);
@@ -374,7 +364,7 @@ namespace ClassLibraryStatika
                         tazenaSila = new Sila(stavSily);
                         tazenaSila.usecka = usecka;
                         tazenaSila.poloha = poloha;
-                        tazenaSila.n = Kolmice(usecka);
+                        tazenaSila.n = curve.Kolmice(usecka, rovina);
                         curve.sily.Add(tazenaSila);
                     }
                     break;
@@ -625,7 +615,7 @@ namespace ClassLibraryStatika
                 float h1 = Vyska(pr, 0), h2 = Vyska(pr, 1);
                 if (pr.tvar.HasValue && h1 > 0)
                 {
-                    PointF k = SmerObr(Kolmice(i));
+                    PointF k = SmerObr(curve.Kolmice(i, rovina));
                     PointF[] obrys = { Posun(a, k, h1 / 2), Posun(b, k, h2 / 2), Posun(b, k, -h2 / 2), Posun(a, k, -h1 / 2) };
                     gr.DrawPolygon(new Pen(pero.Color, 1), obrys);
                 }

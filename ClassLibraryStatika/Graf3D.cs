@@ -51,17 +51,12 @@ namespace ClassLibraryStatika
             return new PointF(panel.x / 2 + q.x * meritko, panel.y / 2 - q.y * meritko);
         }
 
-        //mistni ramec usecky; n0 z vazby nebo sily, chybi-li (nebo je podel usecky): Z x t (smer otoceny o +90 st. v XY),
-        //u usecky podel Z osa Y
+        //mistni ramec usecky; n0 z vazby nebo sily, chybi-li (nebo je podel usecky): smer otoceny o +90 st. v XY
         void Ramec(int u, Vec3D n0, out Vec3D t, out Vec3D n, out Vec3D b)
         {
             Vec3D d = (curve.uzly[u + 1] - curve.uzly[u]).Unit();
             if (n0 == null || d.Cross(n0).Norm() < 1e-3f * n0.Norm())
-            {
-                n0 = new Vec3D(0, 0, 1).Cross(d);
-                if (n0.Norm() < 1e-3f)
-                    n0 = new Vec3D(0, 1, 0);
-            }
+                n0 = curve.Kolmice(u, 3);
             curve.Ramec(u, n0, out t, out n, out b);
         }
 

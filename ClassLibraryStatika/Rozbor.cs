@@ -46,6 +46,7 @@ namespace ClassLibraryStatika
         int nSil;
         int osaA;
         int osaC;
+        int rovina;
         //smery rovnic: sila podel osy, pak moment kolem osy
         Vec3D[] rovnice;
 
@@ -71,6 +72,7 @@ namespace ClassLibraryStatika
             this.curve = curve;
             je2D = soucastJe2D;
             this.Ngrafu = Ngrafu;
+            this.rovina = rovina;
             osaA = rovina == 1 ? 1 : 0;
             osaC = rovina == 3 ? 1 : 2;
             if (je2D)
@@ -273,15 +275,8 @@ namespace ClassLibraryStatika
                     velF += p.F.Norm();
                     velM += p.M.Norm() + rameno.Norm() * p.F.Norm();
                 }
-                //kolmice usecky: smer otoceny o +90 stupnu v rovine
-                Vec3D t0 = curve.uzly[bod.usecka + 1] - curve.uzly[bod.usecka];
-                Vec3D n0 = new Vec3D(0, 0, 0);
-                n0[osaA] = -t0[osaC];
-                n0[osaC] = t0[osaA];
-                if (n0.Norm() == 0)
-                    n0 = Osa(osaC);
                 Vec3D t, n, bb;
-                curve.Ramec(bod.usecka, n0, out t, out n, out bb);
+                curve.Ramec(bod.usecka, curve.Kolmice(bod.usecka, rovina), out t, out n, out bb);
                 Vec3D[] smery = je2D ? new[] { t, n, bb } : new[] { t, n, bb, t, n, bb };
                 float[] sily = new float[N];
                 for (int i = 0; i < N; i++)
