@@ -655,7 +655,8 @@ namespace ClassLibraryStatika
             return pr.tvar == Profile.Tvar.kruh ? 2 * a : (pr.tvar == Profile.Tvar.obdelnik ? b : a);
         }
 
-        static void Sipka(Graphics gr, Pen pero, PointF od, PointF k)
+        //cara se hrotem sipky v bode k
+        internal static void Sipka(Graphics gr, Pen pero, PointF od, PointF k)
         {
             gr.DrawLine(pero, od, k);
             float dx = k.X - od.X, dy = k.Y - od.Y, d = (float)Math.Sqrt(dx * dx + dy * dy);

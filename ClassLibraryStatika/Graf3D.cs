@@ -162,9 +162,7 @@ namespace ClassLibraryStatika
             Pen pero = Pens.Red;
             if (s.typ == Sila.Typ.Zatizeni)
             {
-                PointF a = Obraz(p - 40 * k * v), c = Obraz(p);
-                g.DrawLine(pero, a, c);
-                Sipka(pero, a, c);
+                Graf2D.Sipka(g, pero, Obraz(p - 40 * k * v), Obraz(p));
                 return;
             }
             Vec3D e1 = s.typ == Sila.Typ.Moment ? t : n, e2 = v.Cross(e1);
@@ -175,19 +173,7 @@ namespace ClassLibraryStatika
                 oblouk[i] = Obraz(p + 12 * k * ((float)Math.Cos(fi) * e1 + (float)Math.Sin(fi) * e2));
             }
             g.DrawLines(pero, oblouk);
-            Sipka(pero, oblouk[17], oblouk[18]);
-        }
-
-        //hrot sipky v bode h ve smeru z -> h
-        void Sipka(Pen pero, PointF z, PointF h)
-        {
-            float dx = h.X - z.X, dy = h.Y - z.Y, d = (float)Math.Sqrt(dx * dx + dy * dy);
-            if (d < 1e-3f)
-                return;
-            dx /= d;
-            dy /= d;
-            g.DrawLine(pero, h, new PointF(h.X - 8 * dx + 4 * dy, h.Y - 8 * dy - 4 * dx));
-            g.DrawLine(pero, h, new PointF(h.X - 8 * dx - 4 * dy, h.Y - 8 * dy + 4 * dx));
+            Graf2D.Sipka(g, pero, oblouk[17], oblouk[18]);
         }
     }
 }

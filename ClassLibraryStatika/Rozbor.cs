@@ -196,10 +196,10 @@ namespace ClassLibraryStatika
             float[,] v = new float[N, N + 2];
             for (int i = 0; i < N; i++)
             {
-                for (int k = 0; A != null && k < Math.Min(N, nezname.Count); k++)
+                for (int k = 0; k < N; k++)
                     v[i, k] = (float)A[i, k];
-                v[i, N] = X != null ? (float)X[i] : float.NaN;
-                v[i, N + 1] = b != null ? (float)b[i] : 0;
+                v[i, N] = (float)X[i];
+                v[i, N + 1] = (float)b[i];
             }
             return v;
         }
@@ -246,8 +246,6 @@ namespace ClassLibraryStatika
         //vnitrni sily = minus soucet zatizeni a reakci pred bodem, v mistnim ramci usecky bodu; napeti z prurezu
         public void SpoctiPrubehy()
         {
-            if (X == null || body == null)
-                return;
             List<Pusobeni> vse = new List<Pusobeni>(zatizeni);
             for (int k = 0; k < N; k++)
             {
@@ -289,8 +287,8 @@ namespace ClassLibraryStatika
                 }
 
                 float plocha = float.NaN, Wb = float.NaN, Wn = float.NaN, Wk = float.NaN;
-                Profile pr = bod.usecka < curve.profily.Count ? curve.profily[bod.usecka] : null;
-                if (pr != null && pr.Uplny())
+                Profile pr = curve.profily[bod.usecka];
+                if (pr.Uplny())
                     pr.Prurez(bod.poloha, out plocha, out Wb, out Wn, out Wk);
                 float[] napeti = je2D
                     ? new[] { sily[0] / plocha, sily[1] / plocha, sily[2] * 1000 / Wb }
@@ -303,8 +301,6 @@ namespace ClassLibraryStatika
         //vodorovne jako editor (s = 0 pod prvnim uzlem), svisle kazdy radek do VyskaPrubehu
         public void NastavMeritka()
         {
-            if (prubehy == null)
-                return;
             mx = panel.x / modelSize.x;
             x0 = panel.x / 2 + curve.uzly[0][osaA] * mx;
             my = new float[prubehy.Length];
