@@ -407,7 +407,7 @@ namespace Statika
             this.TP1.Size = new System.Drawing.Size(50, 31);
             this.TP1.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP1.Text = "10";
-            this.TP1.TextChanged += new System.EventHandler(this.TP1_TextChanged);
+            this.TP1.TextBox.TextChanged += new System.EventHandler(this.TP1_TextChanged);
             // 
             // tSDDBRovnost
             // 
@@ -450,7 +450,7 @@ namespace Statika
             this.TP2.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP2.Text = "10";
             this.TP2.Visible = false;
-            this.TP2.TextChanged += new System.EventHandler(this.TP2_TextChanged);
+            this.TP2.TextBox.TextChanged += new System.EventHandler(this.TP2_TextChanged);
             // 
             // LP3
             // 
@@ -466,7 +466,7 @@ namespace Statika
             this.TP3.Size = new System.Drawing.Size(50, 31);
             this.TP3.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP3.Text = "10";
-            this.TP3.TextChanged += new System.EventHandler(this.TP3_TextChanged);
+            this.TP3.TextBox.TextChanged += new System.EventHandler(this.TP3_TextChanged);
             // 
             // LP4
             // 
@@ -482,7 +482,7 @@ namespace Statika
             this.TP4.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP4.Text = "10";
             this.TP4.Visible = false;
-            this.TP4.TextChanged += new System.EventHandler(this.TP4_TextChanged);
+            this.TP4.TextBox.TextChanged += new System.EventHandler(this.TP4_TextChanged);
             // 
             // tSSeparator3
             // 

@@ -200,17 +200,26 @@ namespace Statika.Tests
                 Assert.Equal(x, o.Graf.Size.x, 2);
 
                 o.Retez(-100, 0, 100, 50);
+                o.Polozka("toolStripSplitButton1_DropDownItemClicked", "tSMITvarKruh");
+                o.Pis("TP1", "10");
                 o.Polozka("tSSBVazby_DropDownItemClicked", "tSMIVetknuti");
                 o.Klik(-100, 0);
                 string soubor = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".2D");
                 o.Graf.Save(soubor);
                 o.Tlacitko("new2DToolStripMenuItem_Click");
+                o.Pis("TP1", "7");
                 o.Graf.Load(soubor);
                 File.Delete(soubor);
                 Curve c = o.Graf.GetCurve();
                 Assert.Equal(50, c.uzly[1].y, 0);
                 Assert.Equal(Vazba.Typ.Vetknuti, c.vazby[0].typ);
                 Assert.True(o.Graf.ZmenaProfilu && o.Graf.ZmenaSil);
+
+                //klik do prazdna po nacteni necha profil nacteneho dilu
+                o.Tlacitko("tSB1Bod_Click");
+                o.Klik(0, -150);
+                Assert.Equal(Profile.Tvar.kruh, c.profily[0].tvar);
+                Assert.Equal(10, c.profily[0].a1);
 
                 o.Form.Show();
                 o.Tlacitko("extitToolStripMenuItem_Click");
