@@ -283,7 +283,7 @@ namespace Statika
             // Applies to b1, the second dimension of the rectangle.
             float NOVA_HODNOTA;
 
-            if(TP1.Text != "")
+            if(TP2.Text != "")
                 if(Single.TryParse(TP2.Text, out NOVA_HODNOTA))
                 {
                     graf2D.Profil.b1 = NOVA_HODNOTA;
@@ -314,7 +314,7 @@ namespace Statika
         {
             float NOVA_HODNOTA;
 
-            if (TP1.Text != "")
+            if (TP3.Text != "")
                 if (Single.TryParse(TP3.Text, out NOVA_HODNOTA))
                 {
                     graf2D.Profil.a2 = NOVA_HODNOTA;
@@ -326,7 +326,7 @@ namespace Statika
         {
             float NOVA_HODNOTA;
 
-            if (TP1.Text != "")
+            if (TP4.Text != "")
                 if (Single.TryParse(TP4.Text, out NOVA_HODNOTA))
                 {
                     graf2D.Profil.b2 = NOVA_HODNOTA;
@@ -530,6 +530,9 @@ namespace Statika
             modelSize = new ClassLibraryStatika.Vec2D(graf2D.Size);
 
             
+            // Cleared before rozbor is replaced, so panelStRozbor_Paint does not draw an analysis
+            // that is not prepared.
+            rozborActiv = false;
             //nastaveni rozboru
             rozbor = new ClassLibraryStatika.Rozbor(panel, modelSize, panelStRozbor.CreateGraphics(), graf2D.GetCurve(), soucastJe2D, graf2D.Rovina, Ngrafu);
             panelStRozbor.Visible = true;
@@ -1080,15 +1083,18 @@ namespace Statika
         #region gxBox
 
         /// <summary>
-        /// Single.Parse throws on empty or non-numeric text and uses the current culture. Because
-        /// the box is hidden first, a throw leaves it hidden with NactiHodnotuKoty still true, so
-        /// the next click in a dimension state shows it again.
+        /// TryParse uses the current culture. Empty or non-numeric text leaves the box open with
+        /// NactiHodnotuKoty still true, so the user can type the value again.
         /// </summary>
         private void gBBOK_Click(object sender, EventArgs e)
         {
+            float hodnota;
+
+            if (!Single.TryParse(gBTBDelka.Text, out hodnota))
+                return;
             gBKota.Visible = false;
             panelSt2D.Focus();
-            graf2D.HodnotaKoty = Single.Parse(gBTBDelka.Text);
+            graf2D.HodnotaKoty = hodnota;
             graf2D.NactiHodnotuKoty = false;
         }
 

@@ -90,6 +90,10 @@ namespace Statika.Tests
                 Assert.False(o.Pole<GroupBox>("gBKota").Visible);
                 o.Klik(-100, 0);
                 Assert.True(o.Pole<GroupBox>("gBKota").Visible);
+                //prazdna hodnota necha okenko otevrene
+                o.Pole<TextBox>("gBTBDelka").Text = "";
+                o.Tlacitko("gBBOK_Click");
+                Assert.True(o.Pole<GroupBox>("gBKota").Visible && o.Graf.NactiHodnotuKoty);
                 o.Pole<TextBox>("gBTBDelka").Text = "250";
                 o.Tlacitko("gBBOK_Click");
 
@@ -136,6 +140,17 @@ namespace Statika.Tests
                 Assert.Equal("r=", o.Pole<ToolStripLabel>("LP1").Text);
                 Assert.Equal("20", o.Pole<ToolStripTextBox>("TP1").Text);
                 Assert.False(o.Pole<ToolStripTextBox>("TP2").Available);
+
+                //b1, a2 a b2 se zapisi i pri prazdnem a1
+                o.Tlacitko("new2DToolStripMenuItem_Click");
+                o.Retez(0, 0, 100, 0);
+                o.Polozka("toolStripSplitButton1_DropDownItemClicked", "tSMITvarObdelnik");
+                o.Polozka("tSDDBRovnost_DropDownItemClicked", "tSMINekonstantni");
+                o.Pis("TP2", "40");
+                o.Pis("TP3", "60");
+                o.Pis("TP4", "80");
+                Profile profil = o.Graf.GetCurve().profily[0];
+                Assert.Equal(new[] { -1f, 40, 60, 80 }, new[] { profil.a1, profil.b1, profil.a2, profil.b2 });
             }
         }
 
@@ -294,6 +309,7 @@ namespace Statika.Tests
                 o.Klik(200, 0);
                 o.Tlacitko("buttonRozbor_Click");
                 Assert.Equal("", o.Pole<RichTextBox>("rTBRozbor").Text);
+                Assert.False(o.Pole<bool>("rozborActiv"));
                 o.Volej("panelStRozbor_Paint", new PaintEventArgs(o.Form.CreateGraphics(), o.Form.ClientRectangle));
             }
         }
