@@ -21,6 +21,12 @@ namespace Statika
         bool soucastJe2D = true;
 
         /// <summary>
+        /// Graphics handed to graf2D, graf3D and rozbor; the old one is disposed when its object
+        /// is replaced.
+        /// </summary>
+        Graphics g2D, g3D, gRozbor;
+
+        /// <summary>
         /// Resources are keyed by typeof(Statika), so GetObject names such as "tSMIKolme.Image"
         /// must match the designer item names.
         /// </summary>
@@ -50,7 +56,9 @@ namespace Statika
             //3D
             soucastJe2D = false;
             //inicilizace vychoziho grafu
-            graf2D = new ClassLibraryStatika.Graf2D(panel, centerPoint, panelSt2D.CreateGraphics(), soucastJe2D);
+            g2D?.Dispose();
+            g2D = panelSt2D.CreateGraphics();
+            graf2D = new ClassLibraryStatika.Graf2D(panel, centerPoint, g2D, soucastJe2D);
             // panelSt2D starts hidden in the designer and is shown only after graf2D exists, so
             // panelSt2D_Paint never sees it unassigned.
             panelSt2D.Visible = true;
@@ -69,7 +77,9 @@ namespace Statika
             //2D
             soucastJe2D = true;
             //inicilizace vychoziho grafu
-            graf2D = new ClassLibraryStatika.Graf2D(panel, centerPoint, panelSt2D.CreateGraphics(), soucastJe2D);
+            g2D?.Dispose();
+            g2D = panelSt2D.CreateGraphics();
+            graf2D = new ClassLibraryStatika.Graf2D(panel, centerPoint, g2D, soucastJe2D);
             panelSt2D.Visible = true;
             dToolStripMenuItem_Click(sender,e);
             graf3DActiv = false;
@@ -482,7 +492,9 @@ namespace Statika
 
             baze = new ClassLibraryStatika.Baze(new ClassLibraryStatika.Vec3D(10, 0, -5));
 
-            graf3D = new ClassLibraryStatika.Graf3D(panel, modelSize, baze, panelSt3D.CreateGraphics(), graf2D.GetCurve(), soucastJe2D);
+            g3D?.Dispose();
+            g3D = panelSt3D.CreateGraphics();
+            graf3D = new ClassLibraryStatika.Graf3D(panel, modelSize, baze, g3D, graf2D.GetCurve(), soucastJe2D);
 
             panelSt3D.Visible = true;
             // Set only after graf3D is assigned, so a paint before the first click does not use
@@ -534,7 +546,9 @@ namespace Statika
             // that is not prepared.
             rozborActiv = false;
             //nastaveni rozboru
-            rozbor = new ClassLibraryStatika.Rozbor(panel, modelSize, panelStRozbor.CreateGraphics(), graf2D.GetCurve(), soucastJe2D, graf2D.Rovina, Ngrafu);
+            gRozbor?.Dispose();
+            gRozbor = panelStRozbor.CreateGraphics();
+            rozbor = new ClassLibraryStatika.Rozbor(panel, modelSize, gRozbor, graf2D.GetCurve(), soucastJe2D, graf2D.Rovina, Ngrafu);
             panelStRozbor.Visible = true;
 
             //text box
