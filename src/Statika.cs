@@ -87,30 +87,21 @@ namespace Statika
         }
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string cesta = System.Environment.CurrentDirectory + "\\sou1.txt";
-
-            // The default path is replaced by the chosen file and used only when the dialog
-            // returns OK. Cancel saves nothing.
+            // Cancel saves nothing.
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                cesta = saveFileDialog1.FileName;
-                
                 // The dialog's extension filter (*.2D or *.3D) follows the mode last chosen in the
                 // Dimension menu.
-                graf2D.Save(cesta);
+                graf2D.Save(saveFileDialog1.FileName);
             }
 
         }
         private void loadToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string cesta = System.Environment.CurrentDirectory + "\\sou1.txt";
-
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                cesta = openFileDialog1.FileName;
-                
                 // Same rule as Save: Load is called only after OK.
-                graf2D.Load(cesta);
+                graf2D.Load(openFileDialog1.FileName);
             }
         }
         #endregion
@@ -238,9 +229,6 @@ namespace Statika
         {
             //zruseni Akutalizace stavu v grafu
             graf2D.ZmenaProfilu = false;
-
-            //vytvori kopii stavu profilu
-            ClassLibraryStatika.Profile profile = new ClassLibraryStatika.Profile(graf2D.Profil);
 
             switch (e.ClickedItem.Text)
             {
@@ -554,7 +542,7 @@ namespace Statika
             //text box
             rTBRozbor.Clear();
 
-            if ((rozbor.StatickyUrcite()))
+            if (rozbor.StatickyUrcite())
             {
                 // Nvazeb is the number of unknown reactions the printed system has: 3 in 2D, 6 in
                 // 3D.
@@ -568,7 +556,6 @@ namespace Statika
                 // The loops below expect VazboveReakce to return Nvazeb rows and Nvazeb + 2
                 // columns. Columns 0..Nvazeb-1 hold matrix A, column Nvazeb holds X, and the last
                 // column holds b.
-                vysledky = new float[Nvazeb, Nvazeb + 2];
                 vysledky = rozbor.VazboveReakce();
 
                 rTBRozbor.AppendText("\n");
@@ -967,8 +954,7 @@ namespace Statika
         public void AktualizaceSily()
         {
             graf2D.ZmenaSil = false;
-            ClassLibraryStatika.Sila sila = new ClassLibraryStatika.Sila();
-            sila = graf2D.GetStavSil();
+            ClassLibraryStatika.Sila sila = graf2D.GetStavSil();
 
             toolStrip.Items["TSily"].Text = sila.Hodnota.ToString();
 
