@@ -41,11 +41,11 @@ namespace ClassLibraryStatika
         Curve curve;
         bool je2D;
         int Ngrafu;
-        //pocet rovnic (3 ve 2D, 6 ve 3D), z toho silovych nSil; osa osaA a osaC roviny
+        //pocet rovnic (3 ve 2D, 6 ve 3D), z toho silovych nSil; osy roviny osaU (doprava) a osaV (nahoru)
         int N;
         int nSil;
-        int osaA;
-        int osaC;
+        int osaU;
+        int osaV;
         int rovina;
         //smery rovnic: sila podel osy, pak moment kolem osy
         Vec3D[] rovnice;
@@ -73,13 +73,13 @@ namespace ClassLibraryStatika
             je2D = soucastJe2D;
             this.Ngrafu = Ngrafu;
             this.rovina = rovina;
-            osaA = rovina == 1 ? 1 : 0;
-            osaC = rovina == 3 ? 1 : 2;
+            osaU = rovina == 1 ? 1 : 0;
+            osaV = rovina == 3 ? 1 : 2;
             if (je2D)
             {
                 N = 3;
                 nSil = 2;
-                rovnice = new[] { Osa(osaA), Osa(osaC), Osa(osaA).Cross(Osa(osaC)) };
+                rovnice = new[] { Osa(osaU), Osa(osaV), Osa(osaU).Cross(Osa(osaV)) };
             }
             else
             {
@@ -302,7 +302,7 @@ namespace ClassLibraryStatika
         public void NastavMeritka()
         {
             mx = panel.x / modelSize.x;
-            x0 = panel.x / 2 + curve.uzly[0][osaA] * mx;
+            x0 = panel.x / 2 + curve.uzly[0][osaU] * mx;
             my = new float[prubehy.Length];
             for (int k = 0; k < prubehy.Length; k++)
             {
